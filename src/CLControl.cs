@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Belrino.ColorLab;
 
 namespace Belrino {
     class CLControl : UserControl {

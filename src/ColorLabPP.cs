@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using ColorLab;
 using System.ComponentModel.Design;
 
 
@@ -153,11 +152,11 @@ namespace Belrino
                 pageList.SelectedIndexChanged += new EventHandler(pageList_SelectedIndexChanged);
 
                 // The default is Six, replaced by the first enabled effect found at list positions
-                // 1 to 3; position 0 is never checked here.
+                // 0 to 3.
                 if (CLEffectType.None == m_SelectedET)
                 {
                     m_SelectedET = CLEffectType.Six;
-                    for (int i = 1; i < 4; ++i)
+                    for (int i = 0; i < 4; ++i)
                     {
                         int nextET = PropsCtr.m_Props.m_ETForIndex[i];
                         if (PropsCtr.m_Props.m_ETEnabled[nextET] != 0)

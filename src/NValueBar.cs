@@ -127,11 +127,10 @@ namespace Belrino
 		
 		private void SetMarkPos(int marki, int pos)
 		{
-			// Stores the clamped position for drawing, but the hit rectangle below uses the raw
-			// pos.
+			// Stores the clamped position; the mark is drawn and hit-tested there.
 			m_MarkPos[marki] = Util.Clamp(pos, m_XPosMin, m_XPosMax);
 			//pos-4 and width 14 for a convex area accounting for thinner mouse-point
-			m_MarkRects[marki].X = pos - 4 - 3;
+			m_MarkRects[marki].X = m_MarkPos[marki] - 4 - 3;
 				m_MarkRects[marki].Y = m_BarY;//bar top edge including Y, so the
 			//selected area is when the pointer falls between the Y marks.
 			m_MarkRects[marki].Width = 14;

@@ -2,6 +2,12 @@ using System;
 
 namespace Belrino
 {
+	public enum NvbEvent { Changing, Changed, Resetting }
+
+	public enum NvbMark { Low, Mid, High }
+
+	public delegate void NvbEventHandler(object sender, NvbEventArgs e);
+
 	/// <summary>
 	/// Carries which event (changing, changed or resetting) and which mark it concerns.
 	/// </summary>

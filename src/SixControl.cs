@@ -80,9 +80,7 @@ namespace Belrino
 			Util.SetClampedValue(this.blendBar, PropsCtr.m_Props.m_Blend[(byte)this.EffectType]);
 			// Index 0 is "No (render normally)", and the transparency option is greyed out while
 			// it is selected.
-			if (0 == this.showMaskCombo.SelectedIndex) {
-				this.sixTransparentCheck.Enabled = false;
-			}
+			this.sixTransparentCheck.Enabled = (0 != this.showMaskCombo.SelectedIndex);
 		}
 
 		void sixHueBar_ValueChanging(object sender, NvbEventArgs e)
