@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Belrino.Tests
+{
+	public class NValueBarTests
+	{
+		[Fact]
+		public void DraggingRaisesChangingAndStopsShortOfTheNeighbour()
+		{
+			using (Form form = new Form())
+			{
+				NValueBar bar = new NValueBar { Width = 344 };
+				form.Controls.Add(bar);
+				form.Show();
+				List<string> seen = new List<string>();
+				bar.MidChanging += (s, e) => seen.Add(e.Event + " " + e.Mark + " " + bar.MidValue);
+				bar.MidChanged += (s, e) => seen.Add(e.Event + " " + e.Mark);
+
+				Ui.Drag(bar, 1, 300);
+				int[] pos = Ui.Get<int[]>(bar, "m_MarkPos");
+				Assert.Equal(pos[2] - 8, pos[1]);
+				Assert.True(bar.MidValue < bar.HighValue && bar.MidValue > 200);
+				Assert.Equal(new[] { "Changing Mid " + bar.MidValue, "Changed Mid" }, seen);
+
+				bar.HighEnabled = false;
+				Ui.Drag(bar, 1, 300);
+				Assert.Equal(255, bar.MidValue);
+			}
+		}
+
+		[Fact]
+		public void DoubleClickOnAMarkRaisesResetting()
+		{
+			using (Form form = new Form())
+			{
+				NValueBar bar = new NValueBar { Width = 344 };
+				form.Controls.Add(bar);
+				form.Show();
+				bar.Refresh();
+				List<NvbMark> reset = new List<NvbMark>();
+				bar.LowResetting += (s, e) => reset.Add(e.Mark);
+				bar.HighResetting += (s, e) => reset.Add(e.Mark);
+
+				int[] pos = Ui.Get<int[]>(bar, "m_MarkPos");
+				Ui.Raise(bar, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, pos[2], 20, 0));
+				Ui.Raise(bar, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, pos[1] + 40, 20, 0));
+				Assert.Equal(NvbMark.High, Assert.Single(reset));
+			}
+		}
+	}
+}
