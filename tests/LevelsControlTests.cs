@@ -13,6 +13,7 @@ namespace Belrino.Tests
 		{
 			using (var h = new PageHost<ColorLabPP, ColorLabFilter>())
 			{
+				h.Page.Select(CLEffectType.Adjust);
 				LevelsControl adjust = h.Page.Effect<LevelsControl>(CLEffectType.Adjust);
 				NValueBar input = Ui.Get<NValueBar>(adjust, "inRangeBar");
 				NValueBar output = Ui.Get<NValueBar>(adjust, "outRangeBar");
@@ -84,8 +85,11 @@ namespace Belrino.Tests
 				CheckBox dropper = Ui.Get<CheckBox>(adjust, "lvGrayDropper");
 				dropper.Checked = true;
 				Ui.Pump();
+				int clicks = 0;
+				adjust.MouseDown += delegate { clicks++; };
 
 				Ui.Click(swatch, new Point(50, 50), 1);
+				Assert.Equal(0, clicks);
 				Assert.False(dropper.Checked);
 				Assert.True(h.Backend.Props().m_LvInGamma < 0);
 				// Luma of (200, 100, 50) is 124, which the mid mark shows again.

@@ -7,14 +7,20 @@ namespace Belrino.Tests
 {
 	public class NValueBarTests
 	{
+		static NValueBar Show(Form form)
+		{
+			NValueBar bar = new NValueBar { Width = 344 };
+			form.Controls.Add(bar);
+			form.Show();
+			return bar;
+		}
+
 		[Fact]
 		public void DraggingRaisesChangingAndStopsShortOfTheNeighbour()
 		{
 			using (Form form = new Form())
 			{
-				NValueBar bar = new NValueBar { Width = 344 };
-				form.Controls.Add(bar);
-				form.Show();
+				NValueBar bar = Show(form);
 				List<string> seen = new List<string>();
 				bar.MidChanging += (s, e) => seen.Add(e.Event + " " + e.Mark + " " + bar.MidValue);
 				bar.MidChanged += (s, e) => seen.Add(e.Event + " " + e.Mark);
@@ -36,9 +42,7 @@ namespace Belrino.Tests
 		{
 			using (Form form = new Form())
 			{
-				NValueBar bar = new NValueBar { Width = 344 };
-				form.Controls.Add(bar);
-				form.Show();
+				NValueBar bar = Show(form);
 				bar.Refresh();
 				List<NvbMark> reset = new List<NvbMark>();
 				bar.LowResetting += (s, e) => reset.Add(e.Mark);
