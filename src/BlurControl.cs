@@ -14,6 +14,7 @@ namespace Belrino
     byte m_UniformFlag      = 1;
     byte m_InterlacedFlag   = 2;
     byte m_GlowFlag         = 4;
+    bool m_EnableEvents     = true;
 
     public BlurControl()
     {
@@ -53,7 +54,9 @@ namespace Belrino
       // throws. A stored 5 with two items shows index 1.
       typeBox.SelectedIndex = Util.Clamp((int)(PropsCtr.m_Props.m_BlurType), 0, typeBox.Items.Count - 1);
       // The uniform bit is inverted relative to the box: Link checked means the bit is clear.
-      // MakeBlurFlags must keep the same inversion.
+      // MakeBlurFlags must keep the same inversion. The boxes' handlers are muted while they are
+      // set, so a refresh shows the stored flags and writes nothing back.
+      m_EnableEvents = false;
       linkBox.Checked = (PropsCtr.m_Props.m_BlurFlags & m_UniformFlag) == 0;
       interlaceBox.Checked = (PropsCtr.m_Props.m_BlurFlags & m_InterlacedFlag) != 0;
 
@@ -65,6 +68,7 @@ namespace Belrino
 
       bool glow = (PropsCtr.m_Props.m_BlurFlags & m_GlowFlag) != 0;
       glowCheck.Checked = glow;
+      m_EnableEvents = true;
       glowAmountLabel.Enabled = glow;
       glowAmountBar.Enabled = glow;
       glowAmountEdit.Enabled = glow;
@@ -93,17 +97,20 @@ namespace Belrino
 
     private void uniformBox_CheckedChanged(object sender, EventArgs e)
     {
-      PropsCtr.ApplyValue(ref PropsCtr.m_Props.m_BlurFlags, MakeBlurFlags());
+      if (m_EnableEvents)
+        PropsCtr.ApplyValue(ref PropsCtr.m_Props.m_BlurFlags, MakeBlurFlags());
     }
 
     private void interlaceBox_CheckedChanged(object sender, EventArgs e)
     {
-      PropsCtr.ApplyValue(ref PropsCtr.m_Props.m_BlurFlags, MakeBlurFlags());
+      if (m_EnableEvents)
+        PropsCtr.ApplyValue(ref PropsCtr.m_Props.m_BlurFlags, MakeBlurFlags());
     }
 
     private void glowCheck_CheckedChanged(object sender, EventArgs e)
     {
-      PropsCtr.ApplyValue(ref PropsCtr.m_Props.m_BlurFlags, MakeBlurFlags());
+      if (m_EnableEvents)
+        PropsCtr.ApplyValue(ref PropsCtr.m_Props.m_BlurFlags, MakeBlurFlags());
     }
 
     private void hblurBar_Scroll(object sender, EventArgs e)

@@ -345,8 +345,9 @@ namespace Belrino
 				if(m_MarkRects[i].Contains(e.X, e.Y))
 				{
 					// Mouse capture keeps move and up events coming to this control when the
-					// pointer leaves it during the drag.
+					// pointer leaves it during the drag. The focus brings the arrow keys to OnKeyDown.
 					Capture = true;
+					Focus();
 					// m_ActiveMark stays set after the drag so arrow keys keep nudging this mark
 					// until the control is left.
 					m_MovingMark = i; m_ActiveMark = i;

@@ -36,6 +36,29 @@ namespace Belrino.Tests
 		}
 
 		[Fact]
+		public void ResetShowsTheDefaultFlagsAndWritesNothingBack()
+		{
+			using (var h = new PageHost<ColorLabPP, ColorLabFilter>())
+			{
+				BlurControl blur = h.Page.Effect<BlurControl>(CLEffectType.Blur);
+				h.Page.Select(CLEffectType.Blur);
+				CheckBox link = Ui.Get<CheckBox>(blur, "linkBox");
+				CheckBox glow = Ui.Get<CheckBox>(blur, "glowCheck");
+				link.Checked = false;
+				glow.Checked = true;
+				Ui.Pump();
+				Assert.Equal(1 | 4, h.Backend.Props().m_BlurFlags);
+
+				Ui.Answer("Yes");
+				Ui.Get<ToolStripButton>(h.Page, "resetEffectBtn").PerformClick();
+				Ui.Pump();
+				Assert.Equal(0, h.Backend.Props().m_BlurFlags);
+				Assert.True(link.Checked);
+				Assert.False(glow.Checked);
+			}
+		}
+
+		[Fact]
 		public void BlurAndGlowValuesWriteTheirFields()
 		{
 			using (var h = new PageHost<ColorLabPP, ColorLabFilter>())

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -34,6 +35,26 @@ namespace Belrino.Tests
 				bar.HighEnabled = false;
 				Ui.Drag(bar, 1, 300);
 				Assert.Equal(255, bar.MidValue);
+			}
+		}
+
+		[Fact]
+		public void TheRightKeyStepsTheMarkLastPressed()
+		{
+			// As in the host, the window that is active is not the bar's own: the frame's is.
+			using (Form frame = new Form())
+			using (Form form = new Form())
+			{
+				NValueBar bar = Show(form);
+				frame.Show();
+				bar.Refresh();
+				List<int> seen = new List<int>();
+				bar.LowChanging += (s, e) => seen.Add(bar.LowValue);
+
+				int low = bar.LowValue;
+				Ui.Click(bar, new Point(Ui.Get<int[]>(bar, "m_MarkPos")[0], 20), 1);
+				Ui.Key("Right");
+				Assert.Equal(new[] { low + 1 }, seen);
 			}
 		}
 

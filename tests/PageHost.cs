@@ -90,6 +90,15 @@ namespace Belrino.Tests
 		}
 
 		/// <summary>
+		/// A real key press, sent to the window that has the X server's focus.
+		/// </summary>
+		public static void Key(string key)
+		{
+			Process.Start(new ProcessStartInfo("xdotool", "key " + key) { UseShellExecute = false }).WaitForExit();
+			Pump();
+		}
+
+		/// <summary>
 		/// Presses a button of the next message box once it is up.
 		/// </summary>
 		public static void Answer(string button)
