@@ -42,7 +42,8 @@ namespace Belrino.Tests
 		public void TheRightKeyStepsTheMarkLastPressed()
 		{
 			// As in the host, the window that is active is not the bar's own: the frame's is.
-			using (Form frame = new Form())
+			// The frame stands apart, so that it cannot cover the bar's form and take the click.
+			using (Form frame = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(600, 400) })
 			using (Form form = new Form())
 			{
 				NValueBar bar = Show(form);
