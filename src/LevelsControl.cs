@@ -63,6 +63,7 @@ namespace Belrino
 				{
 					components.Dispose();
 				}
+				MouseHook.Handler -= mouseHookHandler;
 			}
 			base.Dispose( disposing );
 		}
@@ -728,10 +729,12 @@ namespace Belrino
         /// This is the inverse of Gamma2Slider, including the offset by one. The 0.5 subtracted
         /// from the position undoes the rounding added there. For example, slider 128 with low 0
         /// and high 255 gives norm 127.5 / 255 = 0.5, so gamma is 1 and the stored value is 0.
+        /// A slider at or below the low end is taken one step above it, where norm is still
+        /// positive and the logarithm is defined.
         /// </summary>
         private float Slider2Gamma(int sldi)
         {
-            sldi = Util.Clamp(sldi, PropsCtr.m_Props.m_LvInLow, PropsCtr.m_Props.m_LvInHigh);
+            sldi = Util.Clamp(sldi, PropsCtr.m_Props.m_LvInLow + 1, PropsCtr.m_Props.m_LvInHigh);
             float range = PropsCtr.m_Props.m_LvInHigh - PropsCtr.m_Props.m_LvInLow;
             float norm = (sldi - PropsCtr.m_Props.m_LvInLow - 0.5f) / range;
             float gamma = (float)(Math.Log(0.5) / Math.Log((double)norm));

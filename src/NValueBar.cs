@@ -198,6 +198,8 @@ namespace Belrino
 				{
 					components.Dispose();
 				}
+				MarkFont.Dispose();
+				m_MarkStringFormat.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -269,13 +271,17 @@ namespace Belrino
 				// Without Colors the bar is filled with the plain control colour.
 				if(Colors != null) g.InterpolationColors = Colors;
 				e.Graphics.FillRectangle(g, rect);
+				g.Dispose();
 			}
 				Rectangle r4 = rect;
-				r4.Location.Offset(-1, -1);
-				e.Graphics.DrawLine(new Pen(Color.FromArgb(128, Color.Black)), r4.Left, r4.Top, r4.Right, r4.Top);
-				e.Graphics.DrawLine(new Pen(Color.FromArgb(128, Color.Black)), r4.Left, r4.Top, r4.Left, r4.Bottom);
-				e.Graphics.DrawLine(new Pen(Color.FromArgb(128, Color.Black)), r4.Left, r4.Bottom, r4.Right, r4.Bottom);
-				e.Graphics.DrawLine(new Pen(Color.FromArgb(128, Color.Black)), r4.Right, r4.Top, r4.Right, r4.Bottom);
+				r4.Offset(-1, -1);
+				using(Pen border = new Pen(Color.FromArgb(128, Color.Black)))
+				{
+					e.Graphics.DrawLine(border, r4.Left, r4.Top, r4.Right, r4.Top);
+					e.Graphics.DrawLine(border, r4.Left, r4.Top, r4.Left, r4.Bottom);
+					e.Graphics.DrawLine(border, r4.Left, r4.Bottom, r4.Right, r4.Bottom);
+					e.Graphics.DrawLine(border, r4.Right, r4.Top, r4.Right, r4.Bottom);
+				}
 							
 			// Range extent marks
 			for(int i = 0; i < m_MarkShapes.Length; i++)
@@ -298,8 +304,8 @@ namespace Belrino
 				string o = "";
 				if(ShowSigns)
 				{
-					// Zero is shown as "+0".
-					o = j < 0 ? "-" : "+";
+					// Zero is shown as "+0"; a negative number brings its own minus sign.
+					o = j < 0 ? "" : "+";
 				}
 
 				if(ShowDecimal)
@@ -323,7 +329,7 @@ namespace Belrino
 			if(e.Button == MouseButtons.Left && Enabled)
 			{
 				for(int i = 0; i < 3; i++)
-				if(m_MarkRects[i].Contains(e.X, e.Y))
+				if(m_MarkEnabled[i] && m_MarkRects[i].Contains(e.X, e.Y))
 				{
 					// Only raises the event; any new value must be set by the handler through the
 					// Value properties.
@@ -342,7 +348,7 @@ namespace Belrino
 			   && Enabled && m_MovingMark == -1)
 			{
 				for(int i = 0; i < 3; i++)
-				if(m_MarkRects[i].Contains(e.X, e.Y))
+				if(m_MarkEnabled[i] && m_MarkRects[i].Contains(e.X, e.Y))
 				{
 					// Mouse capture keeps move and up events coming to this control when the
 					// pointer leaves it during the drag. The focus brings the arrow keys to OnKeyDown.
@@ -399,7 +405,7 @@ namespace Belrino
 						// the track end when high is disabled too.
 						int maxUp = m_MarkPos[1] - m_MarkDistance;
 						if(!m_MarkEnabled[1]) maxUp = m_MarkPos[2] - m_MarkDistance;
-						if(!m_MarkEnabled[2])	maxUp = m_XPosMax;
+						if(!m_MarkEnabled[1] && !m_MarkEnabled[2])	maxUp = m_XPosMax;
 
 						SetMarkPos(0, Util.Clamp(e.X, m_XPosMin, maxUp));
 						break;
@@ -422,7 +428,7 @@ namespace Belrino
 						// as marks are disabled.
 						int minLow = m_MarkPos[1] + m_MarkDistance;
 						if(!m_MarkEnabled[1]) minLow = m_MarkPos[0] + m_MarkDistance;
-						if(!m_MarkEnabled[0]) minLow = m_XPosMin;
+						if(!m_MarkEnabled[1] && !m_MarkEnabled[0]) minLow = m_XPosMin;
 						
 						SetMarkPos(2, Util.Clamp(e.X, minLow, m_XPosMax));
 						break;
@@ -435,14 +441,14 @@ namespace Belrino
 		}
 		
 		/// <summary>
-		/// Maps pixels to values, e.g. track width 328, range 0..255, mark 164 pixels in gives
-		/// round(255*164/328) = 128.
+		/// Maps the dragged mark's pixels to its value, e.g. track width 328, range 0..255, mark
+		/// 164 pixels in gives round(255*164/328) = 128. The other marks keep their values.
 		/// </summary>
 		private void Pos2Range()
 		{
 			int w = Width - m_HMargin - m_HMargin;
 			for(int i = 0; i < 3; i++)
-				if(m_MarkEnabled[i])
+				if(i == m_MovingMark)
 					m_Values[i] = Util.Clamp(Minimum + (int)Math.Round((double)(Maximum - Minimum) * (double)(m_MarkPos[i] - m_XPosMin) / w), Minimum, Maximum);
 		}
 		private void Range2Pos()
@@ -482,9 +488,8 @@ namespace Belrino
 					nv = Util.Clamp(nv, m_Minimum, m_Maximum);
 					m_Values[m_ActiveMark] = nv;
 					
-					// Keyboard changes pass null arguments instead of an NvbEventArgs, and no
-					// Changed event follows.
-					m_OnChanging[m_ActiveMark](null);
+					// Keyboard changes raise Changing alone; no Changed event follows.
+					m_OnChanging[m_ActiveMark](new NvbEventArgs(NvbEvent.Changing, m_ActiveMark));
 				}
 				Invalidate(true);
 			}

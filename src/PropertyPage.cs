@@ -89,7 +89,10 @@ namespace Belrino
 		{
 			OnPageDeactivate();
 	
-			this.Close();
+			// The window is destroyed but the page is kept, so the host can activate it again;
+			// hidden first, the next Activate creates it hidden as the first one did.
+			this.Hide();
+			this.DestroyHandle();
 		}
 
 		public void GetPageInfo( ref PROPPAGEINFO info)

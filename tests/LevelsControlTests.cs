@@ -94,6 +94,15 @@ namespace Belrino.Tests
 				Assert.True(h.Backend.Props().m_LvInGamma < 0);
 				// Luma of (200, 100, 50) is 124, which the mid mark shows again.
 				Assert.Equal(124, Ui.Get<NValueBar>(adjust, "inRangeBar").MidValue);
+
+				// Black lies at the input low, where gamma still has a value.
+				swatch.BackColor = Color.Black;
+				dropper.Checked = true;
+				Ui.Pump();
+				// Elsewhere on the swatch, so that the two clicks do not make a double click.
+				Ui.Click(swatch, new Point(20, 80), 1);
+				Assert.False(dropper.Checked);
+				Assert.False(float.IsNaN(h.Backend.Props().m_LvInGamma));
 			}
 		}
 	}

@@ -35,6 +35,22 @@ namespace Belrino.Tests
 				bar.HighEnabled = false;
 				Ui.Drag(bar, 1, 300);
 				Assert.Equal(255, bar.MidValue);
+				// Low still stops short of mid when high is off, and high does when low is off.
+				Ui.Drag(bar, 0, 400);
+				Assert.True(bar.LowValue < bar.MidValue);
+				bar.HighEnabled = true;
+				bar.LowEnabled = false;
+				Ui.Drag(bar, 1, -200);
+				Ui.Drag(bar, 2, -400);
+				Assert.True(bar.HighValue > bar.MidValue);
+
+				// On a track narrower than the range, the marks not dragged keep their values.
+				bar.Width = 100;
+				bar.LowEnabled = true;
+				bar.LowValue = 0;
+				bar.MidValue = 129;
+				Ui.Drag(bar, 0, 5);
+				Assert.Equal(129, bar.MidValue);
 			}
 		}
 
@@ -49,13 +65,49 @@ namespace Belrino.Tests
 				NValueBar bar = Show(form);
 				frame.Show();
 				bar.Refresh();
-				List<int> seen = new List<int>();
-				bar.LowChanging += (s, e) => seen.Add(bar.LowValue);
+				List<string> seen = new List<string>();
+				bar.LowChanging += (s, e) => seen.Add(e.Mark + " " + bar.LowValue);
 
 				int low = bar.LowValue;
 				Ui.Click(bar, new Point(Ui.Get<int[]>(bar, "m_MarkPos")[0], 20), 1);
 				Ui.Key("Right");
-				Assert.Equal(new[] { low + 1 }, seen);
+				Assert.Equal(new[] { "Low " + (low + 1) }, seen);
+			}
+		}
+
+		[Fact]
+		public void SignsAddAPlusAndLeaveTheMinusToTheNumber()
+		{
+			using (Form form = new Form())
+			{
+				NValueBar signed = Show(form);
+				NValueBar plain = new NValueBar { Width = 344 };
+				form.Controls.Add(plain);
+				signed.ShowSigns = true;
+				foreach (NValueBar bar in new[] { signed, plain })
+				{
+					bar.Minimum = -100;
+					bar.Maximum = 100;
+					bar.LowEnabled = bar.MidEnabled = false;
+				}
+
+				signed.HighValue = plain.HighValue = -20;
+				Assert.Equal(Image(plain), Image(signed));
+				signed.HighValue = plain.HighValue = 20;
+				Assert.NotEqual(Image(plain), Image(signed));
+			}
+		}
+
+		static string Image(NValueBar bar)
+		{
+			using (Bitmap b = new Bitmap(bar.Width, bar.Height))
+			{
+				bar.DrawToBitmap(b, new Rectangle(Point.Empty, b.Size));
+				System.Text.StringBuilder pixels = new System.Text.StringBuilder();
+				for (int y = 0; y < b.Height; ++y)
+					for (int x = 0; x < b.Width; ++x)
+						pixels.Append(b.GetPixel(x, y).ToArgb()).Append(',');
+				return pixels.ToString();
 			}
 		}
 

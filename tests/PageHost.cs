@@ -34,6 +34,7 @@ namespace Belrino.Tests
 			if (!Frame.IsDisposed)
 				Frame.Close();
 			Ui.Pump();
+			Page.Dispose();
 		}
 	}
 

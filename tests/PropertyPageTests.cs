@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -51,7 +52,21 @@ namespace Belrino.Tests
 					h.Frame.Close();
 					Ui.Pump();
 					Assert.Equal(IntPtr.Zero, Ui.Get<IntPtr>(h.Backend, "m_Window"));
-					Assert.True(h.Page.IsDisposed);
+					Assert.False(h.Page.IsHandleCreated);
+
+					// The host shows the same page again, as when its tab is chosen once more.
+					using (Form sheet = new Form())
+					{
+						sheet.Show();
+						Rectangle rect = sheet.ClientRectangle;
+						page.Activate(sheet.Handle, ref rect, false);
+						page.Show(1);
+						Ui.Pump();
+						Assert.Equal(h.Page.Handle, Ui.Get<IntPtr>(h.Backend, "m_Window"));
+						Assert.NotEqual(0, Ui.Get<int>(h.Page, "m_UpdateCounter"));
+						Assert.True(h.Page.Visible);
+						page.Deactivate();
+					}
 				}
 			}
 			finally
