@@ -95,7 +95,7 @@ namespace Belrino
       return flags;
     }
 
-    private void uniformBox_CheckedChanged(object sender, EventArgs e)
+    private void linkBox_CheckedChanged(object sender, EventArgs e)
     {
       if (m_EnableEvents)
         PropsCtr.ApplyValue(ref PropsCtr.m_Props.m_BlurFlags, MakeBlurFlags());
@@ -484,7 +484,7 @@ namespace Belrino
       this.linkBox.TabIndex = 29;
       this.linkBox.Text = "Link";
       this.linkBox.UseVisualStyleBackColor = true;
-      this.linkBox.CheckedChanged += new System.EventHandler(this.uniformBox_CheckedChanged);
+      this.linkBox.CheckedChanged += new System.EventHandler(this.linkBox_CheckedChanged);
       // 
       // label3
       // 

@@ -36,7 +36,7 @@ namespace Belrino
       // pure colour at the midpoint to white.
       colorBlend.Positions = new float[] { 0.0f, 1.0f };
       colorBlend.Colors = new Color[] { Color.Black, Color.White };
-      unsatBat.Colors = colorBlend;
+      unsatBar.Colors = colorBlend;
 
       colorBlend = new ColorBlend(3);
       colorBlend.Positions = new float[] { 0.0f, 0.5f, 1.0f };
@@ -107,14 +107,14 @@ namespace Belrino
     private NValueBar blueBar;
     private NValueBar greenBar;
     private NValueBar redBar;
-    private NValueBar unsatBat;
+    private NValueBar unsatBar;
     private NValueBar yellowBar;
 
     private void InitializeComponent()
     {
       this.components = new System.ComponentModel.Container();
       this.groupBox1 = new GroupBox();
-      this.unsatBat = new NValueBar();
+      this.unsatBar = new NValueBar();
       this.commonCtx = new ContextMenuStrip(this.components);
       this.resetItem = new ToolStripMenuItem();
       this.yellowBar = new NValueBar();
@@ -145,7 +145,7 @@ namespace Belrino
       // groupBox1
       //
       this.groupBox1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-      this.groupBox1.Controls.Add(this.unsatBat);
+      this.groupBox1.Controls.Add(this.unsatBar);
       this.groupBox1.Controls.Add(this.yellowBar);
       this.groupBox1.Controls.Add(this.magentaBar);
       this.groupBox1.Controls.Add(this.cyanBar);
@@ -166,25 +166,25 @@ namespace Belrino
       this.groupBox1.TabStop = false;
       this.groupBox1.Text = "Mixed components";
       //
-      // unsatBat
+      // unsatBar
       //
-      this.unsatBat.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-      this.unsatBat.Colors = null;
-      this.unsatBat.ContextMenuStrip = this.commonCtx;
-      this.unsatBat.Enabled = false;
-      this.unsatBat.HighEnabled = true;
-      this.unsatBat.HighValue = 100;
-      this.unsatBat.Location = new Point(83, 16);
-      this.unsatBat.LowEnabled = false;
-      this.unsatBat.LowValue = 0;
-      this.unsatBat.Margin = new Padding(0);
-      this.unsatBat.Maximum = 300;
-      this.unsatBat.MidEnabled = false;
-      this.unsatBat.MidValue = 128;
-      this.unsatBat.Minimum = -200;
-      this.unsatBat.Name = "unsatBat";
-      this.unsatBat.Size = new Size(244, 36);
-      this.unsatBat.TabIndex = 31;
+      this.unsatBar.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+      this.unsatBar.Colors = null;
+      this.unsatBar.ContextMenuStrip = this.commonCtx;
+      this.unsatBar.Enabled = false;
+      this.unsatBar.HighEnabled = true;
+      this.unsatBar.HighValue = 100;
+      this.unsatBar.Location = new Point(83, 16);
+      this.unsatBar.LowEnabled = false;
+      this.unsatBar.LowValue = 0;
+      this.unsatBar.Margin = new Padding(0);
+      this.unsatBar.Maximum = 300;
+      this.unsatBar.MidEnabled = false;
+      this.unsatBar.MidValue = 128;
+      this.unsatBar.Minimum = -200;
+      this.unsatBar.Name = "unsatBar";
+      this.unsatBar.Size = new Size(244, 36);
+      this.unsatBar.TabIndex = 31;
       //
       // commonCtx
       //

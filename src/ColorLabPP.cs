@@ -148,7 +148,7 @@ namespace Belrino
 
                 downBtn.Click += new EventHandler(downButton_Click);
                 upBtn.Click += new EventHandler(upButton_Click);
-                pageList.ItemChecked += new ItemCheckedEventHandler(pageList_ItemChecked_1);
+                pageList.ItemChecked += new ItemCheckedEventHandler(pageList_ItemChecked);
                 pageList.SelectedIndexChanged += new EventHandler(pageList_SelectedIndexChanged);
 
                 // The default is Six, replaced by the first enabled effect found at list positions
@@ -190,7 +190,7 @@ namespace Belrino
                 foreach (CLControl c in m_ControlsByET.Values)
                 {
                     // is outer check enabled?
-                    bool Enabled = PropsCtr.IsEnabled(c.EffectType);
+                    bool enabled = PropsCtr.IsEnabled(c.EffectType);
 
                     foreach (Control g in c.Controls)
                     {
@@ -200,7 +200,7 @@ namespace Belrino
                             g.Name != "blendBar" &&
                             g.Name != "blendLabel")
                         {
-                            g.Enabled = Enabled;
+                            g.Enabled = enabled;
                         }
                         else
                         {
@@ -272,7 +272,7 @@ namespace Belrino
             }
         }
 
-        private void pageList_ItemChecked_1(object sender, ItemCheckedEventArgs e)
+        private void pageList_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
             if (m_EnableEvents)
             {

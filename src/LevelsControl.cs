@@ -164,7 +164,7 @@ namespace Belrino
             this.lvGrayDropper.TabIndex = 45;
             this.lvGrayDropper.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lvGrayDropper.UseVisualStyleBackColor = false;
-            this.lvGrayDropper.CheckedChanged += new System.EventHandler(this.lvGrayBtn_CheckedChanged);
+            this.lvGrayDropper.CheckedChanged += new System.EventHandler(this.lvGrayDropper_CheckedChanged);
             // 
             // commonCtx
             // 
@@ -216,7 +216,7 @@ namespace Belrino
             this.lvWhiteDropper.TabIndex = 42;
             this.lvWhiteDropper.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lvWhiteDropper.UseVisualStyleBackColor = false;
-            this.lvWhiteDropper.CheckedChanged += new System.EventHandler(this.lvWhiteBtn_CheckedChanged);
+            this.lvWhiteDropper.CheckedChanged += new System.EventHandler(this.lvWhiteDropper_CheckedChanged);
             // 
             // lvBlackDropper
             // 
@@ -230,7 +230,7 @@ namespace Belrino
             this.lvBlackDropper.TabIndex = 40;
             this.lvBlackDropper.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lvBlackDropper.UseVisualStyleBackColor = false;
-            this.lvBlackDropper.CheckedChanged += new System.EventHandler(this.lvBlackBtn_CheckedChanged);
+            this.lvBlackDropper.CheckedChanged += new System.EventHandler(this.lvBlackDropper_CheckedChanged);
             // 
             // inRangeBar
             // 
@@ -541,7 +541,7 @@ namespace Belrino
             this.wbNeutralDropper.TabIndex = 39;
             this.wbNeutralDropper.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.wbNeutralDropper.UseVisualStyleBackColor = false;
-            this.wbNeutralDropper.CheckedChanged += new System.EventHandler(this.pickCheck_CheckedChanged);
+            this.wbNeutralDropper.CheckedChanged += new System.EventHandler(this.wbNeutralDropper_CheckedChanged);
             // 
             // label1
             // 
@@ -585,7 +585,7 @@ namespace Belrino
             this.outPresetBtn.TabIndex = 32;
             this.outPresetBtn.Text = "Preset";
             this.outPresetBtn.UseVisualStyleBackColor = true;
-            this.outPresetBtn.Click += new System.EventHandler(this.outQuickBtn_Click);
+            this.outPresetBtn.Click += new System.EventHandler(this.outPresetBtn_Click);
             // 
             // outPresetCtx
             // 
@@ -658,7 +658,7 @@ namespace Belrino
             this.inPresetFromStudioBlack.Text = "&Black only";
             this.inPresetFromStudioBlack.ToolTipText = "Fix some \"washed out\" video (e.g. some DV) with black at 16 but white already at" +
                 " 255. Remember to look at the Video Scopes to judge your footage.";
-            this.inPresetFromStudioBlack.Click += new System.EventHandler(this.inPresetFromStudioRGBBlack_Click);
+            this.inPresetFromStudioBlack.Click += new System.EventHandler(this.inPresetFromStudioBlack_Click);
             // 
             // LevelsControl
             // 
@@ -858,20 +858,20 @@ namespace Belrino
         }
         private void brightEdit_ValueChanged(object sender, EventArgs e)
         {
-            NumericUpDown slider = (NumericUpDown)sender;
-            PropsCtr.ApplyValue(ref PropsCtr.m_Props.m_Brightness, (short)slider.Value);
+            NumericUpDown edit = (NumericUpDown)sender;
+            PropsCtr.ApplyValue(ref PropsCtr.m_Props.m_Brightness, (short)edit.Value);
         }
 
         private void contEdit_ValueChanged(object sender, EventArgs e)
         {
-            NumericUpDown slider = (NumericUpDown)sender;
-            PropsCtr.ApplyValue(ref PropsCtr.m_Props.m_Contrast, (short)slider.Value);
+            NumericUpDown edit = (NumericUpDown)sender;
+            PropsCtr.ApplyValue(ref PropsCtr.m_Props.m_Contrast, (short)edit.Value);
         }
 
         private void ccenterEdit_ValueChanged(object sender, EventArgs e)
         {
-            NumericUpDown slider = (NumericUpDown)sender;
-            PropsCtr.ApplyValue(ref PropsCtr.m_Props.m_CCenter, (short)slider.Value);
+            NumericUpDown edit = (NumericUpDown)sender;
+            PropsCtr.ApplyValue(ref PropsCtr.m_Props.m_CCenter, (short)edit.Value);
         }
 
         private void expBar_ValueChanging(object sender, EventArgs e)
@@ -964,7 +964,7 @@ namespace Belrino
             PropsCtr.ForceApply();
 		}
 
-		private void pickCheck_CheckedChanged(object sender, EventArgs e)
+		private void wbNeutralDropper_CheckedChanged(object sender, EventArgs e)
 		{
             if (wbNeutralDropper.Checked)
             {
@@ -973,7 +973,7 @@ namespace Belrino
             }
 		}
 
-        private void lvBlackBtn_CheckedChanged(object sender, EventArgs e)
+        private void lvBlackDropper_CheckedChanged(object sender, EventArgs e)
         {
             if (lvBlackDropper.Checked)
             {
@@ -981,7 +981,7 @@ namespace Belrino
                 Capture = true;
             }
         }
-        private void lvGrayBtn_CheckedChanged(object sender, EventArgs e)
+        private void lvGrayDropper_CheckedChanged(object sender, EventArgs e)
         {
             if (lvGrayDropper.Checked)
             {
@@ -989,7 +989,7 @@ namespace Belrino
                 Capture = true;
             }
         }
-        private void lvWhiteBtn_CheckedChanged(object sender, EventArgs e)
+        private void lvWhiteDropper_CheckedChanged(object sender, EventArgs e)
         {
             if (lvWhiteDropper.Checked)
             {
@@ -1098,7 +1098,7 @@ namespace Belrino
         /// </summary>
         private void ResetBlend() { PropsCtr.m_Props.m_Blend[(byte)EffectType] = Defaults.m_Blend[(byte)EffectType]; }
 
-        private void outQuickBtn_Click(object sender, EventArgs e)
+        private void outPresetBtn_Click(object sender, EventArgs e)
         {
             // The preset menu opens at the cursor rather than anchored to the button.
             outPresetCtx.Show(MousePosition);
@@ -1160,7 +1160,7 @@ namespace Belrino
             PropsCtr.ForceApply();
         }
 
-        private void inPresetFromStudioRGBBlack_Click(object sender, EventArgs e)
+        private void inPresetFromStudioBlack_Click(object sender, EventArgs e)
         {
  
             // This keeps white at 255 and moves only black; the tooltip covers footage whose white

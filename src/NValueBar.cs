@@ -125,30 +125,30 @@ namespace Belrino
 		private Rectangle[] m_MarkRects = new Rectangle[3];
 		private bool[] m_MarkEnabled = {true, true, true};
 		
-		private void SetMarkPos(int marki, int pos)
+		private void SetMarkPos(int mark, int pos)
 		{
 			// Stores the clamped position; the mark is drawn and hit-tested there.
-			m_MarkPos[marki] = Util.Clamp(pos, m_XPosMin, m_XPosMax);
+			m_MarkPos[mark] = Util.Clamp(pos, m_XPosMin, m_XPosMax);
 			//pos-4 and width 14 for a convex area accounting for thinner mouse-point
-			m_MarkRects[marki].X = m_MarkPos[marki] - 4 - 3;
-				m_MarkRects[marki].Y = m_BarY;//bar top edge including Y, so the
+			m_MarkRects[mark].X = m_MarkPos[mark] - 4 - 3;
+				m_MarkRects[mark].Y = m_BarY;//bar top edge including Y, so the
 			//selected area is when the pointer falls between the Y marks.
-			m_MarkRects[marki].Width = 14;
-			m_MarkRects[marki].Height = 18;
+			m_MarkRects[mark].Width = 14;
+			m_MarkRects[mark].Height = 18;
 				// Closed outline: tip at the bar, down the right side, across the base, up the
 				// left side and back to the tip, so DrawLines draws a full border.
-				m_MarkShapes[marki][0].X = m_MarkPos[marki];
-					m_MarkShapes[marki][0].Y = m_MarkY;
-				m_MarkShapes[marki][1].X = m_MarkPos[marki] + 4;
-					m_MarkShapes[marki][1].Y = m_MarkY + m_MarkWidth;
-				m_MarkShapes[marki][2].X = m_MarkPos[marki] + 4;
-					m_MarkShapes[marki][2].Y = m_MarkY + m_MarkWidth + 4;
-				m_MarkShapes[marki][3].X = m_MarkPos[marki] - 4;
-					m_MarkShapes[marki][3].Y = m_MarkY + m_MarkWidth + 4;
-				m_MarkShapes[marki][4].X = m_MarkPos[marki] - 4;
-					m_MarkShapes[marki][4].Y = m_MarkY + m_MarkWidth;
-				m_MarkShapes[marki][5].X = m_MarkShapes[marki][0].X;
-					m_MarkShapes[marki][5].Y = m_MarkShapes[marki][0].Y;
+				m_MarkShapes[mark][0].X = m_MarkPos[mark];
+					m_MarkShapes[mark][0].Y = m_MarkY;
+				m_MarkShapes[mark][1].X = m_MarkPos[mark] + 4;
+					m_MarkShapes[mark][1].Y = m_MarkY + m_MarkTipHeight;
+				m_MarkShapes[mark][2].X = m_MarkPos[mark] + 4;
+					m_MarkShapes[mark][2].Y = m_MarkY + m_MarkTipHeight + 4;
+				m_MarkShapes[mark][3].X = m_MarkPos[mark] - 4;
+					m_MarkShapes[mark][3].Y = m_MarkY + m_MarkTipHeight + 4;
+				m_MarkShapes[mark][4].X = m_MarkPos[mark] - 4;
+					m_MarkShapes[mark][4].Y = m_MarkY + m_MarkTipHeight;
+				m_MarkShapes[mark][5].X = m_MarkShapes[mark][0].X;
+					m_MarkShapes[mark][5].Y = m_MarkShapes[mark][0].Y;
 		}
 
 		public NValueBar() : base()
@@ -241,7 +241,7 @@ namespace Belrino
 		private const int m_BarY = 12;
 		private const int m_BarHeight = 6;
 		private const int m_MarkY = m_BarY + 1;
-		private const int m_MarkWidth = 8;//height of primitive part of the shape
+		private const int m_MarkTipHeight = 8;//height of the triangular tip of the shape
 		private const int m_MarkHeight = 8;
 		/// <summary>
 		/// Gap kept between neighbouring enabled marks while dragging, so they cannot overlap.
