@@ -52,7 +52,7 @@ namespace Belrino
 
       // m_BlurType is a byte and may exceed the item list, and an out-of-range SelectedIndex
       // throws. A stored 5 with two items shows index 1.
-      typeBox.SelectedIndex = Util.Clamp((int)(PropsCtr.m_Props.m_BlurType), 0, typeBox.Items.Count - 1);
+      typeBox.SelectedIndex = Util.Clamp(PropsCtr.m_Props.m_BlurType, 0, typeBox.Items.Count - 1);
       // The uniform bit is inverted relative to the box: Link checked means the bit is clear.
       // MakeBlurFlags must keep the same inversion. The boxes' handlers are muted while they are
       // set, so a refresh shows the stored flags and writes nothing back.

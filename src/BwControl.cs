@@ -578,7 +578,7 @@ namespace Belrino
     void ResetWeight(int i)
     {
       // Like ResetBlend, this only changes the stored value; the caller must call ForceApply.
-      PropsCtr.m_Props.m_BwVectorWeights[i] = (int)Defaults.m_BwVectorWeights[i];
+      PropsCtr.m_Props.m_BwVectorWeights[i] = Defaults.m_BwVectorWeights[i];
     }
 
     void ResetBlend()

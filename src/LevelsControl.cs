@@ -721,7 +721,7 @@ namespace Belrino
             g++;
             float range = PropsCtr.m_Props.m_LvInHigh - PropsCtr.m_Props.m_LvInLow;
             int sldi = PropsCtr.m_Props.m_LvInLow +
-                    (int)(range * Math.Exp(Math.Log(0.5) / (double)g) + 0.5);
+                    (int)(range * Math.Exp(Math.Log(0.5) / g) + 0.5);
             return Util.Clamp(sldi, PropsCtr.m_Props.m_LvInLow, PropsCtr.m_Props.m_LvInHigh);
         }
 
@@ -737,7 +737,7 @@ namespace Belrino
             sldi = Util.Clamp(sldi, PropsCtr.m_Props.m_LvInLow + 1, PropsCtr.m_Props.m_LvInHigh);
             float range = PropsCtr.m_Props.m_LvInHigh - PropsCtr.m_Props.m_LvInLow;
             float norm = (sldi - PropsCtr.m_Props.m_LvInLow - 0.5f) / range;
-            float gamma = (float)(Math.Log(0.5) / Math.Log((double)norm));
+            float gamma = (float)(Math.Log(0.5) / Math.Log(norm));
             return gamma - 1.0f;
         }
 

@@ -251,11 +251,10 @@ namespace Belrino
 
 		private void OnPaint(object sender, PaintEventArgs e)
 		{
-			int w = Width;
 			// Track limits come from the current Width, so positions are recomputed on every
 			// paint; a resize needs only an Invalidate.
 			m_XPosMin = m_HMargin;
-			m_XPosMax = w - m_HMargin;
+			m_XPosMax = Width - m_HMargin;
 			Range2Pos();
 			
 			//Bar for range
@@ -449,7 +448,7 @@ namespace Belrino
 			int w = Width - m_HMargin - m_HMargin;
 			for(int i = 0; i < 3; i++)
 				if(i == m_MovingMark)
-					m_Values[i] = Util.Clamp(Minimum + (int)Math.Round((double)(Maximum - Minimum) * (double)(m_MarkPos[i] - m_XPosMin) / w), Minimum, Maximum);
+					m_Values[i] = Util.Clamp(Minimum + (int)Math.Round((double)(Maximum - Minimum) * (m_MarkPos[i] - m_XPosMin) / w), Minimum, Maximum);
 		}
 		private void Range2Pos()
 		{
@@ -458,7 +457,7 @@ namespace Belrino
 			for(int i = 0; i < 3; i++)
 				if(m_MarkEnabled[i])
 					SetMarkPos(i, m_XPosMin +
-					           (int)Math.Round((double)w * (double)(m_Values[i] - Minimum) / (Maximum-Minimum)));
+					           (int)Math.Round((double)w * (m_Values[i] - Minimum) / (Maximum-Minimum)));
 		}
 		
 		#region L Event

@@ -122,7 +122,7 @@ namespace Belrino
 
 		public void Show(uint cmdShow)
 		{
-			Visible=(cmdShow == 0) ? false:true;
+			Visible = cmdShow != 0;
 		}
 
 		public void Move(ref System.Drawing.Rectangle rect)

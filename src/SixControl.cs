@@ -47,7 +47,7 @@ namespace Belrino
 		{
 			// The clamp keeps a stored value above 5 from throwing here and when it is used as an
 			// index below.
-			this.sixVectorCombo.SelectedIndex = Util.Clamp((int)(PropsCtr.m_Props.m_SixUiSelectedVector), 0, this.sixVectorCombo.Items.Count - 1);
+			this.sixVectorCombo.SelectedIndex = Util.Clamp(PropsCtr.m_Props.m_SixUiSelectedVector, 0, this.sixVectorCombo.Items.Count - 1);
 			int idxStart = m_StartColorTable[this.sixVectorCombo.SelectedIndex];
 			Color cmidColor = this.m_ColorTable[(idxStart + 3) % m_ColorTable.Length];
 			this.currentColorPanel.BackColor = cmidColor;
@@ -69,7 +69,7 @@ namespace Belrino
 			cbLum.Positions = new float[] { 0f, 1f };
 			cbLum.Colors = new Color[] { Color.Black, cmidColor };
 			this.sixLumBar.Colors = cbLum;
-			this.showMaskCombo.SelectedIndex = Util.Clamp((int)PropsCtr.m_Props.m_SixUiShowMask, 0, this.showMaskCombo.Items.Count - 1);
+			this.showMaskCombo.SelectedIndex = Util.Clamp(PropsCtr.m_Props.m_SixUiShowMask, 0, this.showMaskCombo.Items.Count - 1);
 			this.sixTransparentCheck.Checked = 0 != PropsCtr.m_Props.m_SixUiTransparentMask;
 			CLSixVectorInfo si = PropsCtr.m_Props.m_SixVectorInfo[this.sixVectorCombo.SelectedIndex];
 			this.sixInvertInfluenceCheck.Checked = 0 != si.m_InvertMask;

@@ -116,10 +116,7 @@ namespace Belrino.Transitions
 			this.angleBar.Scroll += new EventHandler(this.angleBar_Scroll);
 			this.angleEdit.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
 			this.angleEdit.Location = new Point(279, 10);
-			NumericUpDown angleEditControl = this.angleEdit;
-			int[] maximumBits = new int[4];
-			maximumBits[0] = 359;
-			angleEditControl.Maximum = new decimal(maximumBits);
+			this.angleEdit.Maximum = new decimal(new int[] { 359, 0, 0, 0 });
 			this.angleEdit.Name = "angleEdit";
 			this.angleEdit.Size = new Size(57, 20);
 			this.angleEdit.TabIndex = 29;
@@ -161,8 +158,8 @@ namespace Belrino.Transitions
 		/// </summary>
 		public void OnPropsUpdated()
 		{
-			this.angleEdit.Value = (decimal)this.PropsCtr.m_Props.m_LWAngle;
-			this.featherEdit.Value = (decimal)this.PropsCtr.m_Props.m_LWFeather;
+			this.angleEdit.Value = this.PropsCtr.m_Props.m_LWAngle;
+			this.featherEdit.Value = this.PropsCtr.m_Props.m_LWFeather;
 			this.angleBar.Value = (int)this.PropsCtr.m_Props.m_LWAngle;
 			this.featherBar.Value = (int)this.PropsCtr.m_Props.m_LWFeather;
 		}
