@@ -181,7 +181,6 @@ namespace Belrino
 			
 		}
 
-		#region Component Designer generated code
 		/// <summary> 
 		/// Required designer variable.
 		/// </summary>
@@ -231,7 +230,6 @@ namespace Belrino
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
 			this.ResumeLayout(false);
 		}
-		#endregion
 		#endregion
 		
 		/// <summary>
@@ -460,7 +458,6 @@ namespace Belrino
 					           (int)Math.Round((double)w * (m_Values[i] - Minimum) / (Maximum-Minimum)));
 		}
 		
-		#region L Event
 		private void OnLeave(object sender, EventArgs e)
 		{
 			m_ActiveMark = -1;
@@ -501,18 +498,15 @@ namespace Belrino
 			this.SetStyle(System.Windows.Forms.ControlStyles.AllPaintingInWmPaint, true);
 			this.SetStyle(System.Windows.Forms.ControlStyles.UserPaint, true);
 		}
-		#endregion
-		#region S Event
+
 		private void OnSizeChanged(object sender, EventArgs e)
 		{
 			Invalidate(true);Update();
 		}
-		#endregion
-		#region E Event
+
 		private void NValueBar_EnabledChanged(object sender, EventArgs e)
 		{
 			Invalidate(true); Update();
 		}
-		#endregion
 	}
 }

@@ -43,7 +43,7 @@ namespace Belrino
 
 		#endregion
 
-		#region IMPLEMENT ME AS ComInterfaceType.InterfaceIsIUnknown
+		#region IPropertyPage MEMBERS
 
 		public void SetDirty(bool bDirty)
 		{
