@@ -720,9 +720,9 @@ namespace Belrino
             // gives 0.5^0.5 * 255 + 0.5, which is 180.
             g++;
             float range = PropsCtr.m_Props.m_LvInHigh - PropsCtr.m_Props.m_LvInLow;
-            int sldi = PropsCtr.m_Props.m_LvInLow +
+            int sliderPos = PropsCtr.m_Props.m_LvInLow +
                     (int)(range * Math.Exp(Math.Log(0.5) / g) + 0.5);
-            return Util.Clamp(sldi, PropsCtr.m_Props.m_LvInLow, PropsCtr.m_Props.m_LvInHigh);
+            return Util.Clamp(sliderPos, PropsCtr.m_Props.m_LvInLow, PropsCtr.m_Props.m_LvInHigh);
         }
 
         /// <summary>
@@ -732,11 +732,11 @@ namespace Belrino
         /// A slider at or below the low end is taken one step above it, where norm is still
         /// positive and the logarithm is defined.
         /// </summary>
-        private float Slider2Gamma(int sldi)
+        private float Slider2Gamma(int sliderPos)
         {
-            sldi = Util.Clamp(sldi, PropsCtr.m_Props.m_LvInLow + 1, PropsCtr.m_Props.m_LvInHigh);
+            sliderPos = Util.Clamp(sliderPos, PropsCtr.m_Props.m_LvInLow + 1, PropsCtr.m_Props.m_LvInHigh);
             float range = PropsCtr.m_Props.m_LvInHigh - PropsCtr.m_Props.m_LvInLow;
-            float norm = (sldi - PropsCtr.m_Props.m_LvInLow - 0.5f) / range;
+            float norm = (sliderPos - PropsCtr.m_Props.m_LvInLow - 0.5f) / range;
             float gamma = (float)(Math.Log(0.5) / Math.Log(norm));
             return gamma - 1.0f;
         }
